@@ -1,0 +1,81 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Runtime.CompilerServices;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Each test starts the game as on a first launch: nothing saved, "Oyun" loaded through the
+/// example's scenes, and played through the example's commands.
+/// </summary>
+public abstract class OyunTesti
+{
+	/// <summary>The logo server's port: HTTP_PROXY points the game's feed address here.</summary>
+	protected static readonly int LogoPortu = BosPort();
+
+	[ModuleInitializer]
+	internal static void ProxyAyarla() => Environment.SetEnvironmentVariable("HTTP_PROXY", "http://127.0.0.1:" + LogoPortu);
+
+	protected readonly StringWriter Cikti = new StringWriter();
+
+	protected OyunTesti()
+	{
+		Console.SetOut(Cikti);
+		PlayerPrefs.DeleteAll();
+		Sahneler.Baslat();
+	}
+
+	protected static OyunYonetimi Yonetici => OyunYonetimi.Ornek;
+
+	protected static void Komut(string satir) => Program.Komut(satir);
+
+	protected static void Bekle(float saniye) => Komut(FormattableString.Invariant($"wait {saniye}"));
+
+	protected static void Dokun(GameObject nesne) =>
+		Komut(FormattableString.Invariant($"tap {nesne.transform.position.x} {nesne.transform.position.y}"));
+
+	protected static GameObject Bul(string ad) => Host.Objects.First(o => o.name == ad);
+
+	/// <summary>Live falling objects of the tag that a tap would reach now.</summary>
+	protected static GameObject[] Dokunulabilir(string etiket, Func<GameObject, bool> kosul = null) =>
+		Host.Objects.Where(o => o.tag == etiket && o.transform.parent != null && (kosul?.Invoke(o) ?? true)
+			&& Physics2D.Raycast(o.transform.position, Vector2.zero).collider?.gameObject == o).ToArray();
+
+	/// <summary>Waits, a little at a time, until such an object can be tapped.</summary>
+	protected static GameObject Bekleyen(string etiket, Func<GameObject, bool> kosul = null)
+	{
+		for (int i = 0; i < 600; i++)
+		{
+			var bulunan = Dokunulabilir(etiket, kosul).FirstOrDefault();
+			if (bulunan != null) return bulunan;
+			Bekle(0.1f);
+		}
+		throw new Exception("no " + etiket + " to tap");
+	}
+
+	protected static bool SadeBocek(GameObject o)
+	{
+		var d = o.GetComponent<DusmanKontrol>();
+		return !d.oldu && d.can == 1 && !d.olunceBolumAtlanacakMi;
+	}
+
+	/// <summary>Taps plain bugs until the level panel shows.</summary>
+	protected static void BolumuBitir()
+	{
+		while (!Yonetici.LevelPaneli.activeSelf) Dokun(Bekleyen("Dusman", SadeBocek));
+	}
+
+	static int BosPort()
+	{
+		var dinleyici = new TcpListener(IPAddress.Loopback, 0);
+		dinleyici.Start();
+		var port = ((IPEndPoint)dinleyici.LocalEndpoint).Port;
+		dinleyici.Stop();
+		return port;
+	}
+}

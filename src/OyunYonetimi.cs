@@ -143,9 +143,9 @@ public class OyunYonetimi : MonoBehaviour {
 		{
 			PlayerPrefs.SetInt("bestscore_tutucu",0);// Best Skor sıfır ile başlıyor.
 		}
-		// A saved level of 1 means a fresh game, so lives, bombs and slows are reset and saved.
-		// Any other value, including 0 when no key exists, resumes from the saved values.
-		if(PlayerPrefs.GetInt("bolumno_tutucu") == 1) // Prefsteki bölüm numarası 1 ise yeni oyun başlıyor
+		// A saved level of 1, or none at all on the very first launch, means a fresh game, so
+		// lives, bombs and slows are reset and saved. Any other value resumes from the saved values.
+		if(PlayerPrefs.GetInt("bolumno_tutucu", 1) == 1) // Prefsteki bölüm numarası 1 ise yeni oyun başlıyor
 		{
 			PlayerPrefs.SetInt("can_tutucu",can);// Can değeri prefe kaydediliyor
 			PlayerPrefs.SetInt("bomba_tutucu",bombasayac);//Bombayı sayacaktan aldığınz kadar kurduk.

@@ -36,15 +36,28 @@ public abstract class OyunTesti
 
 	protected static void Bekle(float saniye) => Komut(FormattableString.Invariant($"wait {saniye}"));
 
-	protected static void Dokun(GameObject nesne) =>
-		Komut(FormattableString.Invariant($"tap {nesne.transform.position.x} {nesne.transform.position.y}"));
+	/// <summary>Taps the object where it shows, as a player would: a point of it that nothing covers.</summary>
+	protected static void Dokun(GameObject nesne)
+	{
+		var nokta = Gorunen(nesne);
+		for (int i = 0; i < 600 && nokta == null; i++, nokta = Gorunen(nesne)) Bekle(0.1f);
+		Dokun(nokta.Value);
+	}
+
+	protected static void Dokun(Vector2 nokta) => Komut(FormattableString.Invariant($"tap {nokta.x} {nokta.y}"));
+
+	static Vector2? Gorunen(GameObject nesne) =>
+		(from dx in new[] { 0f, -0.45f, 0.45f } from dy in new[] { 0f, -0.45f, 0.45f }
+		 let nokta = new Vector2(nesne.transform.position.x + dx, nesne.transform.position.y + dy)
+		 where Physics2D.Raycast(nokta, Vector2.zero).collider?.gameObject == nesne
+		 select (Vector2?)nokta).FirstOrDefault();
 
 	protected static GameObject Bul(string ad) => Host.Objects.First(o => o.name == ad);
 
 	/// <summary>Live falling objects of the tag that a tap would reach now.</summary>
 	protected static GameObject[] Dokunulabilir(string etiket, Func<GameObject, bool> kosul = null) =>
 		Host.Objects.Where(o => o.tag == etiket && o.transform.parent != null && (kosul?.Invoke(o) ?? true)
-			&& Physics2D.Raycast(o.transform.position, Vector2.zero).collider?.gameObject == o).ToArray();
+			&& Gorunen(o) != null).ToArray();
 
 	/// <summary>Waits, a little at a time, until such an object can be tapped.</summary>
 	protected static GameObject Bekleyen(string etiket, Func<GameObject, bool> kosul = null)

@@ -1,6 +1,6 @@
 // Stand-in for the Android native plug-in, a device that is not rebuilt: a dialog writes its title
 // and text and waits for the host's answer; the app info gives the player setting
-// Application.bundleIdentifier on the next frame, as the device answers later.
+// Application.bundleIdentifier after the next Update, as the device answers later.
 using System;
 using UnityEngine;
 
@@ -54,6 +54,6 @@ public class AndroidAppInfoLoader
 {
     public static event Action<PackageAppInfo> ActionPacakgeInfoLoaded;
 
-    public void LoadPackageInfo() => Host.nextFrame.Add(() =>
+    public void LoadPackageInfo() => Host.deviceAnswers.Add(() =>
         ActionPacakgeInfoLoaded?.Invoke(new PackageAppInfo { packageName = Application.bundleIdentifier }));
 }

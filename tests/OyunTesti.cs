@@ -46,8 +46,10 @@ public abstract class OyunTesti
 
 	protected static void Dokun(Vector2 nokta) => Komut(FormattableString.Invariant($"tap {nokta.x} {nokta.y}"));
 
+	static readonly float[] Adimlar = { 0f, -0.25f, 0.25f, -0.45f, 0.45f };
+
 	static Vector2? Gorunen(GameObject nesne) =>
-		(from dx in new[] { 0f, -0.45f, 0.45f } from dy in new[] { 0f, -0.45f, 0.45f }
+		(from dx in Adimlar from dy in Adimlar
 		 let nokta = new Vector2(nesne.transform.position.x + dx, nesne.transform.position.y + dy)
 		 where Physics2D.Raycast(nokta, Vector2.zero).collider?.gameObject == nesne
 		 select (Vector2?)nokta).FirstOrDefault();
@@ -81,6 +83,12 @@ public abstract class OyunTesti
 	protected static void BolumuBitir()
 	{
 		while (!Yonetici.LevelPaneli.activeSelf) Dokun(Bekleyen("Dusman", SadeBocek));
+	}
+
+	protected static void BolumAtla()
+	{
+		BolumuBitir();
+		Komut("press OyunYonetimi.Devam");
 	}
 
 	static int BosPort()

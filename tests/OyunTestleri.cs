@@ -16,12 +16,6 @@ public class OyunTestleri : OyunTesti
 		while (!Yonetici.OyunBittiPaneli.activeSelf) Dokun(Bekleyen("Dost", o => !o.GetComponent<DostKontrol>().oldu));
 	}
 
-	static void KralBocekleBolumAtla()
-	{
-		Dokun(Bekleyen("Dusman", o => o.GetComponent<DusmanKontrol>().olunceBolumAtlanacakMi));
-		Komut("press OyunYonetimi.Devam");
-	}
-
 	[Fact]
 	public void DokunulanBocekOlurVePuanBirOlur()
 	{
@@ -135,8 +129,10 @@ public class OyunTestleri : OyunTesti
 	[Fact]
 	public void IsaretliBocekOlunceBolumAtlanirIriBocekUcDokunustaOlur()
 	{
-		KralBocekleBolumAtla();
-		Assert.Equal(2, Yonetici.bolumno);
+		Dokun(Bekleyen("Dusman", o => o.GetComponent<DusmanKontrol>().olunceBolumAtlanacakMi));
+		Assert.True(Yonetici.LevelPaneli.activeSelf);
+		Assert.Equal("Next Level : 2", Yonetici.levelYazi.text);
+		Komut("press OyunYonetimi.Devam");
 		var iri = Bekleyen("Dusman", o => o.name.StartsWith("IriBocek"));
 		var x = iri.transform.position.x;
 		Dokun(iri);
@@ -149,26 +145,34 @@ public class OyunTestleri : OyunTesti
 	}
 
 	[Fact]
-	public void BonusIkinciBolumdenSonraCikarDokununcaDegeriEklenir()
+	public void BonusIkinciBolumdenSonraCikarDokununcaVeBombaylaDegeriEklenir()
 	{
 		Bekle(6);
 		Assert.DoesNotContain(Host.Objects, o => o.tag == "Bonus");
-		KralBocekleBolumAtla();
+		BolumAtla();
 		var puan = Yonetici.puan;
 		Dokun(Bekleyen("Bonus"));
 		Assert.Equal(puan + 10, Yonetici.puan);
+		Bekleyen("Bonus");
+		var altinlar = Host.Objects.Where(o => o.tag == "Bonus").ToArray();
+		var bocekler = Canlilar("Dusman");
+		puan = Yonetici.puan;
+		Komut("press OyunYonetimi.HerseyiYokEt");
+		Assert.DoesNotContain(Host.Objects, altinlar.Contains);
+		Assert.Equal(puan + bocekler.Length + 10 * altinlar.Length, Yonetici.puan);
 	}
 
 	[Fact]
 	public void BonusBolumuGidisDonus()
 	{
 		Komut("press OyunYonetimi.SesAcKapa");
-		KralBocekleBolumAtla();
-		Dokun(Bekleyen("Dost"));
 		Komut("press OyunYonetimi.HerseyiYokEt");
 		Komut("press OyunYonetimi.HerseyiYavaslat");
+		Dokun(Bekleyen("Dost"));
 		BolumuBitir();
-		Assert.Equal("Next Level : BONUS LEVEL", Yonetici.levelYazi.text);
+		Assert.Equal("Next Level : 2", Yonetici.levelYazi.text);
+		Komut("press OyunYonetimi.Devam");
+		BolumuBitir();
 		var puan = Yonetici.puan;
 		Assert.Equal((puan, 3), (PlayerPrefs.GetInt("score_tutucu"), PlayerPrefs.GetInt("bolumno_tutucu")));
 		Komut("press OyunYonetimi.Devam");
@@ -201,16 +205,14 @@ public class OyunTestleri : OyunTesti
 	public void BombaHerCanliyiAlirUcKezKullanilir()
 	{
 		Komut("press OyunYonetimi.SesAcKapa");
-		KralBocekleBolumAtla();
-		Bekleyen("Bonus");
+		Bekle(4);
 		var bocekler = Canlilar("Dusman");
-		var altinlar = Host.Objects.Where(o => o.tag == "Bonus").ToArray();
 		var dostlar = Canlilar("Dost");
-		var puan = Yonetici.puan;
+		Assert.NotEmpty(dostlar);
 		Komut("press OyunYonetimi.HerseyiYokEt");
 		Assert.All(bocekler, b => Assert.True(b.GetComponent<DusmanKontrol>().oldu));
-		Assert.Equal(puan + bocekler.Length + 10 * altinlar.Length, Yonetici.puan);
-		Assert.DoesNotContain(Host.Objects, o => altinlar.Contains(o) || dostlar.Contains(o));
+		Assert.Equal(bocekler.Length, Yonetici.puan);
+		Assert.DoesNotContain(Host.Objects, o => dostlar.Contains(o));
 		Assert.Equal("BombaSes", AraSes.lastOneShot.name);
 		Assert.Equal("bomba", Grafik(Yonetici.bombaGosterge));
 		Komut("press OyunYonetimi.HerseyiYokEt");

@@ -8,7 +8,7 @@ namespace FB
 
     public class IOSFacebook : MonoBehaviour, IFacebook { }
 
-    public enum IfNotExist { AddNew, ReturnNull }
+    public enum IfNotExist { AddNew }
 
     public static class FBComponentFactory
     {
@@ -16,8 +16,7 @@ namespace FB
         public static T GetComponent<T>(IfNotExist ifNotExist) where T : MonoBehaviour, new()
         {
             var holder = GameObject.Find("FacebookSDK") ?? new GameObject("FacebookSDK");
-            var component = holder.GetComponent<T>();
-            return component != null || ifNotExist == IfNotExist.ReturnNull ? component : holder.AddComponent<T>();
+            return holder.GetComponent<T>() ?? holder.AddComponent<T>();
         }
     }
 

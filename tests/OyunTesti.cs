@@ -56,17 +56,13 @@ public abstract class OyunTesti
 
 	protected static GameObject Bul(string ad) => Host.Objects.First(o => o.name == ad);
 
-	/// <summary>Live falling objects of the tag that a tap would reach now.</summary>
-	protected static GameObject[] Dokunulabilir(string etiket, Func<GameObject, bool> kosul = null) =>
-		Host.Objects.Where(o => o.tag == etiket && o.transform.parent != null && (kosul?.Invoke(o) ?? true)
-			&& Gorunen(o) != null).ToArray();
-
-	/// <summary>Waits, a little at a time, until such an object can be tapped.</summary>
+	/// <summary>Waits, a little at a time, until a live falling object of the tag can be tapped.</summary>
 	protected static GameObject Bekleyen(string etiket, Func<GameObject, bool> kosul = null)
 	{
 		for (int i = 0; i < 600; i++)
 		{
-			var bulunan = Dokunulabilir(etiket, kosul).FirstOrDefault();
+			var bulunan = Host.Objects.FirstOrDefault(o => o.tag == etiket && o.transform.parent != null
+				&& (kosul?.Invoke(o) ?? true) && Gorunen(o) != null);
 			if (bulunan != null) return bulunan;
 			Bekle(0.1f);
 		}
@@ -83,12 +79,6 @@ public abstract class OyunTesti
 	protected static void BolumuBitir()
 	{
 		while (!Yonetici.LevelPaneli.activeSelf) Dokun(Bekleyen("Dusman", SadeBocek));
-	}
-
-	protected static void BolumAtla()
-	{
-		BolumuBitir();
-		Komut("press OyunYonetimi.Devam");
 	}
 
 	static int BosPort()

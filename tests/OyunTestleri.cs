@@ -149,7 +149,8 @@ public class OyunTestleri : OyunTesti
 	{
 		Bekle(6);
 		Assert.DoesNotContain(Host.Objects, o => o.tag == "Bonus");
-		BolumAtla();
+		BolumuBitir();
+		Komut("press OyunYonetimi.Devam");
 		var puan = Yonetici.puan;
 		Dokun(Bekleyen("Bonus"));
 		Assert.Equal(puan + 10, Yonetici.puan);

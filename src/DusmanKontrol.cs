@@ -48,8 +48,7 @@ public class DusmanKontrol : MonoBehaviour
 
     void Update()
     {
-        // Shake: the enemy moves right 0.1 units on frames after 0.08 s, then left once after 0.2
-        // s.
+        // Shake: the enemy moves right 0.1 units once at 0.08 s, then back once after 0.2 s.
         if (KaybolduMu)
         {
             timeSpentInvincible += Time.deltaTime;
@@ -60,7 +59,7 @@ public class DusmanKontrol : MonoBehaviour
                 // Since the timer is under 0.2, the remainder by 0.3 is the timer itself.
                 float rem = timeSpentInvincible%0.3f;
 
-                if (rem > 0.08f)
+                if (rem > 0.08f && rem - Time.deltaTime <= 0.08f)
                 {
                     transform.position = new Vector3(transform.position.x + 0.1f, transform.position.y, transform.position.z);
                 }
@@ -68,7 +67,7 @@ public class DusmanKontrol : MonoBehaviour
             }
             else
             {
-                // Moves back by only 0.1 units, however many right steps the shake made.
+                // Moves back the 0.1 units of the one right step.
                 transform.position = new Vector3(transform.position.x - 0.1f, transform.position.y, transform.position.z);
 
                 KaybolduMu = false;

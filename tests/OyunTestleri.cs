@@ -138,6 +138,8 @@ public class OyunTestleri : OyunTesti
 		Dokun(iri);
 		Bekle(0.15f);
 		Assert.True(iri.transform.position.x > x);
+		Bekle(0.1f);
+		Assert.Equal(x, iri.transform.position.x, 3);
 		Assert.False(iri.GetComponent<DusmanKontrol>().oldu);
 		Dokun(iri);
 		Dokun(iri);

@@ -23,7 +23,7 @@ public class OyundanCik : MonoBehaviour {
 	void exit()
 	{
 		AndroidDialog dialog = AndroidDialog.Create ("Are You Sure", "Do you want to exit?");
-		// Only YES and NO are handled; any other result leaves timeScale at 0.
+		// A dialog closed without a choice counts as NO.
 		dialog.ActionComplete += OnDialogClose;
 	}
 	
@@ -36,6 +36,7 @@ public class OyundanCik : MonoBehaviour {
 			
 			break;
 		case AndroidDialogResult.NO:
+		case AndroidDialogResult.CLOSED:
 			Time.timeScale=1;
 			break;
 		}
@@ -55,6 +56,7 @@ public class OyundanCik : MonoBehaviour {
 			Application.Quit();
 			break;
 		case AndroidDialogResult.DECLINED:
+		case AndroidDialogResult.CLOSED:
 			Application.Quit();
 			break;
 		}

@@ -4,7 +4,7 @@
 using System;
 using UnityEngine;
 
-public enum AndroidDialogResult { YES, NO, RATED, REMIND, DECLINED }
+public enum AndroidDialogResult { YES, NO, RATED, REMIND, DECLINED, CLOSED }
 
 public class AndroidDialog
 {

@@ -58,6 +58,9 @@ public class DisTestleri : OyunTesti
 		Komut("answer NO");
 		Assert.Equal(1, Time.timeScale);
 		Komut("press OyundanCik.Cikis");
+		Komut("answer CLOSED");
+		Assert.Equal(1, Time.timeScale);
+		Komut("press OyundanCik.Cikis");
 		Komut("answer YES");
 		Assert.EndsWith(MagazaAdresi, Satirlar("Dialog: Rate Us").Single());
 		Assert.False(Host.Quitted);
@@ -65,7 +68,7 @@ public class DisTestleri : OyunTesti
 		Assert.Equal(new[] { "OpenURL: " + MagazaAdresi }, Satirlar("OpenURL"));
 		Assert.True(Host.Quitted);
 
-		foreach (var cevap in new[] { "REMIND", "DECLINED" })
+		foreach (var cevap in new[] { "REMIND", "DECLINED", "CLOSED" })
 		{
 			Sahneler.Baslat();
 			Komut("press OyundanCik.Cikis");

@@ -33,15 +33,14 @@ public class LoadJSON : MonoBehaviour {
 		//parse json and list Books
 		JsonData jd = JsonMapper.ToObject(jsonString);
 		Book book;
-		// The feed only sets how many times to load; each pass uses the values already in
-		// PlayerPrefs, not this response, so a first run sees the defaults.
+		// Each entry of this response is loaded in turn, as LogoYukleyicisi stores them.
 		for (int iii = 0; iii < jd["logo"].Count; iii++)
 		{
 			book = new Book();
 			
-			book.id = PlayerPrefs.GetInt("ID");
-			book.title = PlayerPrefs.GetString("Adres");
-			book.image = PlayerPrefs.GetString("Logo");
+			book.id = System.Convert.ToInt16(jd["logo"][iii]["id"].ToString());
+			book.title = jd["logo"][iii]["title"].ToString();
+			book.image = jd["logo"][iii]["image"].ToString();
 			
 			
 			LoadBook(book);

@@ -35,6 +35,13 @@ public class DisTestleri : OyunTesti
 			Komut("press Bookplane.Tiklandi");
 			Assert.False(Logo.enabled);
 			Assert.Single(Satirlar("OpenURL"));
+
+			// First launch, with LoadJSON's request done before LogoYukleyicisi's
+			PlayerPrefs.DeleteAll();
+			Sahneler.Baslat();
+			Bul("LogoYukleyicisi").GetComponent<LogoYukleyicisi>().enabled = false;
+			Bekle(0.1f);
+			Assert.True(Logo.enabled);
 		}
 	}
 

@@ -42,6 +42,7 @@ public class DigerOyunlaraGit : MonoBehaviour {
 
     void OnPackageInfoLoaded(PackageAppInfo PacakgeInfo)
     {
+        AndroidAppInfoLoader.ActionPacakgeInfoLoaded -= OnPackageInfoLoaded;   // Bilgi geldi, olaydan çıkıyorum
         // Set only after the package info arrives; until then OzelAdreseGit uses GenelAdres.
         OzelAdres = "https://play.google.com/store/apps/details?id=" + PacakgeInfo.packageName; //Oluşturuduğum kendi oyun adresimi OzelAdres statoc değişkenine atıyorum
     }

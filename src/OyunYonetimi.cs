@@ -176,11 +176,11 @@ public class OyunYonetimi : MonoBehaviour {
 		// The saved score is cleared after reading, so it carries over only into the next scene
 		// load.
 		PlayerPrefs.SetInt("score_tutucu", 0); // Kaydedilen skor sıfırlanıyor.
-		if(yavaslamasayac==0)// Yavaşlama kaç adet ise
+		if(yavaslamasayac<=0)// Yavaşlama kaç adet ise
 		{
 			yavaslamaGosterge.GetComponent<Image>().sprite= yavaslamaBittiGrafik;
 		}
-		if(bombasayac==0)// Bombalama kaç adet ise yine sprite şekliyle oyuana gösteriliyor..
+		if(bombasayac<=0)// Bombalama kaç adet ise yine sprite şekliyle oyuana gösteriliyor..
 		{
 			bombaGosterge.GetComponent<Image>().sprite= bombaBittiGrafik;
 		}

@@ -33,7 +33,7 @@ public class LoadJSON : MonoBehaviour {
 		//parse json and list Books
 		JsonData jd = JsonMapper.ToObject(jsonString);
 		Book book;
-		// Each entry of this response is loaded in turn, as LogoYukleyicisi stores them.
+		// Each entry of this response is loaded in turn, read as LogoYukleyicisi reads it.
 		for (int iii = 0; iii < jd["logo"].Count; iii++)
 		{
 			book = new Book();

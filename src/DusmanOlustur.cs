@@ -44,9 +44,9 @@ public class DusmanOlustur : MonoBehaviour {
 			
 			// Half the visible width minus one unit, so the spawn x stays one unit inside each
 			// side edge. Example: aspect 0.5, size 5 gives x in [-1.5, 1.5].
-			float zzz = Kamera.aspect*Kamera.orthographicSize-1;
+			float yatay = Kamera.aspect*Kamera.orthographicSize-1;
 			
-			Pozisyon = new Vector3(Random.Range(-zzz,zzz),DogmaNoktasi.transform.position.y+ 0.5f,zpoz);
+			Pozisyon = new Vector3(Random.Range(-yatay,yatay),DogmaNoktasi.transform.position.y+ 0.5f,zpoz);
 			
 			GameObject bck = Instantiate(Nesne, Pozisyon, Quaternion.identity) as GameObject;
 			
@@ -56,9 +56,9 @@ public class DusmanOlustur : MonoBehaviour {
 			
 		}else{
 			
-			float zzz = Kamera.aspect*Kamera.orthographicSize-1;
+			float yatay = Kamera.aspect*Kamera.orthographicSize-1;
 			
-			Pozisyon = new Vector3(Random.Range(-zzz,zzz),DogmaNoktasi.transform.position.y+ 0.5f,zpoz);
+			Pozisyon = new Vector3(Random.Range(-yatay,yatay),DogmaNoktasi.transform.position.y+ 0.5f,zpoz);
 			
 			GameObject bck = Instantiate(Nesne, Pozisyon, Quaternion.identity) as GameObject;
 			
@@ -79,9 +79,9 @@ public class DusmanOlustur : MonoBehaviour {
 			return;
 
 		print ("Çalıştı");
-		float zzz = Kamera.aspect*Kamera.orthographicSize-1;
+		float yatay = Kamera.aspect*Kamera.orthographicSize-1;
 		
-		Pozisyon = new Vector3(Random.Range(-zzz,zzz),DogmaNoktasi.transform.position.y+ 0.5f,zpoz);
+		Pozisyon = new Vector3(Random.Range(-yatay,yatay),DogmaNoktasi.transform.position.y+ 0.5f,zpoz);
 		
 		GameObject bck = Instantiate(Nesne, Pozisyon, Quaternion.identity) as GameObject;
 		

@@ -12,7 +12,7 @@ public class DusmanKontrol : MonoBehaviour
         
     private Animator animator;
   
-    private float timeSpentInvincible;
+    private float titremeSuresi;
     public float hiz = 1;     //düşmanın hızını belirliyorum
     public int can = 1;       //düşmanın caynı
 
@@ -22,7 +22,7 @@ public class DusmanKontrol : MonoBehaviour
         set;
     }
 
-    public bool KaybolduMu
+    public bool TitriyorMu
     {
         get;
         set;
@@ -49,17 +49,14 @@ public class DusmanKontrol : MonoBehaviour
     void Update()
     {
         // Shake: the enemy moves right 0.1 units once at 0.08 s, then back once after 0.2 s.
-        if (KaybolduMu)
+        if (TitriyorMu)
         {
-            timeSpentInvincible += Time.deltaTime;
+            titremeSuresi += Time.deltaTime;
 
-            if (timeSpentInvincible < 0.2f)
+            if (titremeSuresi < 0.2f)
             {
 
-                // Since the timer is under 0.2, the remainder by 0.3 is the timer itself.
-                float rem = timeSpentInvincible%0.3f;
-
-                if (rem > 0.08f && rem - Time.deltaTime <= 0.08f)
+                if (titremeSuresi > 0.08f && titremeSuresi - Time.deltaTime <= 0.08f)
                 {
                     transform.position = new Vector3(transform.position.x + 0.1f, transform.position.y, transform.position.z);
                 }
@@ -70,8 +67,8 @@ public class DusmanKontrol : MonoBehaviour
                 // Moves back the 0.1 units of the one right step.
                 transform.position = new Vector3(transform.position.x - 0.1f, transform.position.y, transform.position.z);
 
-                KaybolduMu = false;
-                timeSpentInvincible = 0f;
+                TitriyorMu = false;
+                titremeSuresi = 0f;
             }
         }
 
@@ -113,7 +110,7 @@ public class DusmanKontrol : MonoBehaviour
         }
         else
         {
-            KaybolduMu = true;
+            TitriyorMu = true;
         }
 
     }

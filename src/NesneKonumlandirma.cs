@@ -18,27 +18,27 @@ public class NesneKonumlandirma : MonoBehaviour {
 
 	void Start (){
 		Vector3 Konum = transform.position;
-		Camera Boyut = Camera.main;
+		Camera Kamera = Camera.main;
 			// x runs from -aspect*size to +aspect*size and y from -size to +size for an
 			// orthographic camera. Example: size 5, aspect 0.5 puts Sag at x = 2.5 + xOffset.
 			switch (Pozisyon){
 			case Pozisyonlar.Sag:
-				Konum.x = Boyut.aspect*Boyut.orthographicSize+xOffset;
+				Konum.x = Kamera.aspect*Kamera.orthographicSize+xOffset;
 				Konum.y = yOffset;
 				break;
 					
 			case Pozisyonlar.Ust:
-				Konum.y = Boyut.orthographicSize + yOffset;
+				Konum.y = Kamera.orthographicSize + yOffset;
 				Konum.x = xOffset;
 				break;
 					
 			case Pozisyonlar.Sol:
-				Konum.x = -Boyut.aspect*Boyut.orthographicSize+xOffset;
+				Konum.x = -Kamera.aspect*Kamera.orthographicSize+xOffset;
 				Konum.y = yOffset;
 				break;
 					
 			case Pozisyonlar.Alt:
-				Konum.y = -Boyut.orthographicSize+yOffset;
+				Konum.y = -Kamera.orthographicSize+yOffset;
 				Konum.x = xOffset;
 				break;
 				

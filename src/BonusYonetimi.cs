@@ -70,26 +70,26 @@ public class BonusYonetimi : MonoBehaviour
         {
             if (Input.GetTouch(i).phase == TouchPhase.Began)   // Eğer dokunma evresi başladıysa if in içindeki kodları çalıştırıyorum
             {
-                RaycastHit2D targetObject = Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.GetTouch(i).position), Vector2.zero);   //Ray ekranmızda bir noktaya doğru oluşturulduğunda çarptığı cismin bilgilerini alıyorum
+                RaycastHit2D hit = Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.GetTouch(i).position), Vector2.zero);   //Ray ekranmızda bir noktaya doğru oluşturulduğunda çarptığı cismin bilgilerini alıyorum
 
                 // A touch on a "Diger" object ends this frame's input handling, so later touches
                 // in the same frame are dropped too.
-                if (targetObject.collider != null && targetObject.collider.gameObject.tag == "Diger")
+                if (hit.collider != null && hit.collider.gameObject.tag == "Diger")
                     return;
                 
                 // Each tag is tested separately; a zero-direction ray returns the collider under
                 // the touch point.
-                if (targetObject.collider != null && targetObject.collider.gameObject.tag == "Dusman")  //eğer üstü boş değilse ve oraya çarpan objenin etiketi düşman ise düşmanın scriptindeki tıklandı fonksiyonuna gidip onu çalıştırıyorum böylelikle düşman ölüyor              
-                    BocekOldu(targetObject.collider.gameObject);
+                if (hit.collider != null && hit.collider.gameObject.tag == "Dusman")  //eğer üstü boş değilse ve oraya çarpan objenin etiketi düşman ise düşmanın scriptindeki tıklandı fonksiyonuna gidip onu çalıştırıyorum böylelikle düşman ölüyor              
+                    BocekOldu(hit.collider.gameObject);
                 
-                if (targetObject.collider != null && targetObject.collider.gameObject.tag == "Dost")
+                if (hit.collider != null && hit.collider.gameObject.tag == "Dost")
                 {
-                    targetObject.collider.gameObject.GetComponent<DostKontrol>().Tiklandi();   //arkadaş scriptini alıp onun tikla fonksiyonunu çalıştırıyorum
+                    hit.collider.gameObject.GetComponent<DostKontrol>().Tiklandi();   //arkadaş scriptini alıp onun tikla fonksiyonunu çalıştırıyorum
                 }
                     
-                if (targetObject.collider != null && targetObject.collider.gameObject.tag == "Bonus")
+                if (hit.collider != null && hit.collider.gameObject.tag == "Bonus")
                 {
-                    targetObject.collider.gameObject.GetComponent<BonusKontrol>().Tiklandi();   //Bonus scriptini alıp onun tikla fonksiyonunu çalıştırıyorum
+                    hit.collider.gameObject.GetComponent<BonusKontrol>().Tiklandi();   //Bonus scriptini alıp onun tikla fonksiyonunu çalıştırıyorum
                 }
             }
         }
@@ -151,8 +151,6 @@ public class BonusYonetimi : MonoBehaviour
     private void BocekOldu(GameObject bck)
     {
         //böceğin scriptini alıyorum
-        BonusDusmanKontrol dusmanKontrol = bck.GetComponent<BonusDusmanKontrol>();
-
-        dusmanKontrol.Tiklandi();
+        bck.GetComponent<BonusDusmanKontrol>().Tiklandi();
     }
 }

@@ -41,8 +41,8 @@ public class BonusOlustur : MonoBehaviour
 
         Pozisyon = new Vector3(Random.Range(-yatay, yatay), DogmaNoktasi.transform.position.y + 0.5f, zpoz);
 
-        GameObject dusman = Instantiate(Nesne, Pozisyon, Quaternion.identity) as GameObject;
-        dusman.transform.parent = hersey.transform;
+        GameObject bonus = Instantiate(Nesne, Pozisyon, Quaternion.identity) as GameObject;
+        bonus.transform.parent = hersey.transform;
     }
 
 }

@@ -42,8 +42,8 @@ public class DostOlustur : MonoBehaviour
 
         Pozisyon = new Vector3(Random.Range(-yatay, yatay), DogmaNoktasi.transform.position.y + 0.5f, zpoz);
 
-        GameObject dusman = Instantiate(Nesne, Pozisyon, Quaternion.identity) as GameObject;
-        dusman.transform.parent = hersey.transform;
+        GameObject dost = Instantiate(Nesne, Pozisyon, Quaternion.identity) as GameObject;
+        dost.transform.parent = hersey.transform;
     }
 
 }

@@ -4,15 +4,15 @@ using System.Collections;
 using LitJson;
 
 public class LoadJSON : MonoBehaviour {
-	private GameObject lg;
+	private GameObject logo;
 	// Use this for initialization
 	IEnumerator Start () 
 	{
 		// Throws if no object named Logo_Image exists in the scene.
-		lg = GameObject.Find("Logo_Image");
+		logo = GameObject.Find("Logo_Image");
 
 		// The logo stays hidden unless a loaded Book later enables it.
-		lg.GetComponent<RawImage>().enabled = false;
+		logo.GetComponent<RawImage>().enabled = false;
 		string url = "http://logo-server.example/logo.json" ; 
 		WWW www = new WWW(url);
 		yield return www;
@@ -50,6 +50,6 @@ public class LoadJSON : MonoBehaviour {
 	private void LoadBook(Book book)
 	{
 		// Handled by a LoadBook method on the logo object, such as the one in Bookplane.
-		lg.SendMessage("LoadBook",book);
+		logo.SendMessage("LoadBook",book);
 	}
 }

@@ -14,7 +14,7 @@ class Book
 
     public override string ToString()
     {
-		string value = "id: "+System.Convert.ToInt16(this.id);
+		string value = "id: "+this.id;
 		value += "\r\nTitle: "+this.title;
 		value += "\r\nImage: "+this.image;
 		return value;

@@ -40,11 +40,11 @@ public class DigerOyunlaraGit : MonoBehaviour {
         SA_Singleton<AndroidAppInfoLoader>.instance.LoadPackageInfo();  //OnPackageInfoLoaded fonksiyonunu çağırıyorum
     }
 
-    void OnPackageInfoLoaded(PackageAppInfo PacakgeInfo)
+    void OnPackageInfoLoaded(PackageAppInfo packageInfo)
     {
         AndroidAppInfoLoader.ActionPacakgeInfoLoaded -= OnPackageInfoLoaded;   // Bilgi geldi, olaydan çıkıyorum
         // Set only after the package info arrives; until then OzelAdreseGit uses GenelAdres.
-        OzelAdres = "https://play.google.com/store/apps/details?id=" + PacakgeInfo.packageName; //Oluşturuduğum kendi oyun adresimi OzelAdres statoc değişkenine atıyorum
+        OzelAdres = "https://play.google.com/store/apps/details?id=" + packageInfo.packageName; //Oluşturuduğum kendi oyun adresimi OzelAdres statoc değişkenine atıyorum
     }
 
     public void GenelAdreseGit()   //Fonkisyonu çağırıyoruvm dieğr scriptlerden statik kullanarak
